@@ -1,0 +1,11 @@
+namespace U8PortalShell
+{
+    public class ConstantStrings
+    {
+        public const string DATA_FORMAT_STRING = "yyyy-MM-dd";
+        public const string LOGIN_PORTAL_STRING = "DP";
+
+        public const string APPCFG_USE_BACKGROUND = "UseBackgroud";
+        public const string APPCFG_USE_CONNSTRING = "UseConnString";
+    }
+}
