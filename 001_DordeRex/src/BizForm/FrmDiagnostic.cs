@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DordeRex.BizForm
 {
-    public partial class FrmDiagnostic : CSkin.cSkinCustomBase
+    public partial class FrmDiagnostic : cSkinCustomBase
     {
         /// <summary>
         /// Diagnostic form acting on Program.currentCompany, which must be set before either button

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using CCWin;
 using Newtonsoft.Json;
 using DordeRex.App;
-using DordeRex.Components;
 using DordeRex.Components.Common;
 using DordeRex.Utils;
-using DordeRex.Object;
 using DordeRex.BasicForm;
 
 namespace DordeRex.BizForm
@@ -357,7 +355,6 @@ namespace DordeRex.BizForm
                 // or not the option is enabled, and it does not check closing.
                 DateTime sDate = Convert.ToDateTime(sdpDateStart.Text);
                 DateTime eDate = Convert.ToDateTime(sdpDateEnd.Text);
-                string accID = Program.currentCompany.companyId;
 
                 if (Program.currentCompany == null)
                 {
@@ -370,6 +367,7 @@ namespace DordeRex.BizForm
                     MessageBoxEx.Show("无法读取账套ID！请重启本程序。");
                     return;
                 }
+                string accID = Program.currentCompany.companyId;
 
                 //检查工厂的销售出库单对应的合同号是否已经维护了[项目编号]，如果未维护，则直接提示出来
                 FactoryDataGetApp app = new FactoryDataGetApp();
