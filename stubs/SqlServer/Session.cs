@@ -48,7 +48,7 @@ namespace SqlServerStandIn
             }
             connection?.Dispose();
             attached.Clear();
-            connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FileOf(database), DefaultTimeout = 60 }.ToString());
+            connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = FileOf(database), DefaultTimeout = 60, Pooling = false }.ToString());
             connection.Open();
             Database = database;
             Run("CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT)", null);
@@ -85,7 +85,8 @@ namespace SqlServerStandIn
         {
             AttachCatalogs();
             var results = new List<Result>();
-            Match create = Regex.Match(batch, @"^\s*CREATE\s+PROC(?:EDURE)?\s+(?<name>[\w\[\]\.]+)(?<params>.*?)\bAS\b(?<body>.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            string text = Regex.Replace(batch, @"^(\s*--[^\n]*(\n|$))+", "");
+            Match create = Regex.Match(text, @"^\s*CREATE\s+PROC(?:EDURE)?\s+(?<name>[\w\[\]\.]+)(?<params>.*?)\bAS\b(?<body>.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (create.Success)
             {
                 Run("INSERT OR REPLACE INTO __procedures (name, params, body) VALUES (@name, @params, @body)", new Dictionary<string, object>
