@@ -52,6 +52,7 @@ namespace SqlServerStandIn
             connection.Open();
             Database = database;
             Run("CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT)", null);
+            AttachCatalogs();
         }
 
         /// <summary>Attaches the catalogs of the data folder that this connection lacks.</summary>
@@ -114,7 +115,7 @@ namespace SqlServerStandIn
                 }
                 else if ((m = Regex.Match(statement, @"^TRUNCATE\s+TABLE\s+(?<table>.+)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
                 {
-                    Run("DELETE FROM " + Sql.Translate(m.Groups["table"].Value), null);
+                    Run("DELETE FROM " + Sql.Translate(m.Groups["table"].Value, Database), null);
                     results.Add(new Result());
                 }
                 else if ((m = Regex.Match(statement, @"^EXEC(?:UTE)?\s+(?<name>[\w\[\]\.]+)(?<args>.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
@@ -123,7 +124,7 @@ namespace SqlServerStandIn
                 }
                 else
                 {
-                    results.Add(Run(Sql.Translate(statement), parameters));
+                    results.Add(Run(Sql.Translate(statement, Database), parameters));
                 }
             }
             return results;
@@ -147,7 +148,7 @@ namespace SqlServerStandIn
             var results = new List<Result>();
             foreach (string statement in Sql.SplitStatements((string)found.Rows[0][1]))
             {
-                Result result = Run(Sql.Translate(statement), bound);
+                Result result = Run(Sql.Translate(statement, Database), bound);
                 if (result.IsQuery) results.Add(result);
             }
             return results;

@@ -99,14 +99,18 @@ namespace SqlServerStandIn
             return name.Split('.').Last(p => p.Length > 0).Trim('[', ']');
         }
 
-        /// <summary>Drops the dbo schema, joins catalog..table, and drops the N of N'…', outside string literals.</summary>
-        public static string Translate(string sql)
+        /// <summary>
+        /// Drops the dbo schema, joins catalog..table, names the current catalog main, and drops the
+        /// N of N'…', outside string literals.
+        /// </summary>
+        public static string Translate(string sql, string database)
         {
             string[] parts = Regex.Split(sql, @"('(?:[^']|'')*')");
             for (int i = 0; i < parts.Length; i += 2)
             {
                 string part = Regex.Replace(parts[i], @"(\[dbo\]|\bdbo)\s*\.", "", RegexOptions.IgnoreCase);
                 part = Regex.Replace(part, @"(\]|\w)\.\.(\[|\w)", "$1.$2");
+                part = Regex.Replace(part, @"(\[" + Regex.Escape(database) + @"\]|\b" + Regex.Escape(database) + @")\s*\.", "main.", RegexOptions.IgnoreCase);
                 if (i + 1 < parts.Length) part = Regex.Replace(part, @"(?<![\w\]])N$", "", RegexOptions.IgnoreCase);
                 parts[i] = part;
             }

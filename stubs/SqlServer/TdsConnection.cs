@@ -45,7 +45,7 @@ namespace SqlServerStandIn
                     catch (Exception ex) when (ex is SqlError || ex is Microsoft.Data.Sqlite.SqliteException || ex is InvalidOperationException || ex is FormatException)
                     {
                         reply = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
-                        WriteError(reply, ex is SqlError e ? e.Number : 50000, ex.Message.Split('\n')[0].Trim());
+                        WriteError(reply, ex is SqlError e ? e.Number : 50000, ex.Message);
                         WriteDone(reply, type == Rpc ? (byte)0xFE : (byte)0xFD, DoneError, 0, 0);
                     }
                     Send(((MemoryStream)reply.BaseStream).ToArray());
