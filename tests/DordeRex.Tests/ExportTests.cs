@@ -41,6 +41,7 @@ namespace DordeRex.Tests
                 Assert.Equal(4.5, sheet.GetRow(3).GetCell(1).NumericCellValue);
                 Assert.Equal(3, sheet.LastRowNum);
             }
+            File.Delete(path);
         }
 
         [Fact]
