@@ -41,6 +41,7 @@ namespace DordeRex.Tests
             Assert.Equal(new object[] { "A001", "A002" }, rows.Select(r => r["cInvCode"]));
             Assert.Equal("法兰", rows[1]["cInvName"]);
             Assert.Equal(DBNull.Value, rows[0]["cInvStd"]);
+            Assert.Equal("A002", app.SelectDatas("AND cInvCode = 'A002'").Rows.Cast<DataRow>().Single()["cInvCode"]);
 
             Assert.False(app.InsertAllSimpleDatas(table.Clone()));
             Assert.Empty(app.SelectDatas().Rows);

@@ -38,6 +38,7 @@ namespace DordeRex.Tests
             string status = StartDordeRex(Convert.ToBase64String(Encoding.Default.GetBytes(json)));
 
             Assert.Equal("001", Program.currentCompany.companyId);
+            Assert.Equal(status, string.Format("{0}", Program.currentCompany));
             Assert.Equal("【登陆信息】应用服务器：，数据服务器：127.0.0.1,1433，会计年月：2026-12，账套ID：001，数据库：UFDATA_001_2026，用户名：演示，业务日期：2026-12-01", status);
             BoDataSourceSetting bBase = BoDataSourceSetting.ReadConnectionStringFile(true);
             Assert.Equal("127.0.0.1,1433", bBase.DatabaseIP);

@@ -58,8 +58,8 @@ namespace DordeRex.App
             try
             {
                 // The table name is placed into the text in brackets because an identifier cannot
-                // be passed as a parameter.
-                string sqlCommand = string.Format(@"SELECT * FROM [{0}] WHERE 1=1 ",TableName);
+                // be passed as a parameter. The condition follows WHERE 1=1, e.g. "AND cInvCode = 'A001'".
+                string sqlCommand = string.Format(@"SELECT * FROM [{0}] WHERE 1=1 {1}",TableName, ConditionStrings);
                 SqlHelper sql = new SqlHelper(MidDataConnectionString, 120);
                 return sql.GetDataTable(sqlCommand, new System.Data.SqlClient.SqlParameter[0]);
             }

@@ -293,11 +293,9 @@ namespace DordeRex.Basis
         #endregion
         #region 函数
         /// <summary>
-        /// This is not declared override, so it hides Object.ToString rather than replacing it. It
-        /// runs only when the static type is U8Company. Calls through an object reference, or
-        /// string.Format passed this instance, give the type name instead.
+        /// 登陆信息的显示行；重写Object.ToString，经object引用或string.Format调用时同样得到此行
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             // Builds one display line. The 【登陆信息】 header is followed directly by the first item,
             // and each later item starts with a full-width comma. The database user and password

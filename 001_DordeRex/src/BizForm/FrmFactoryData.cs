@@ -156,19 +156,6 @@ namespace DordeRex.BizForm
                 FactoryDataGetApp app = new FactoryDataGetApp();
                 DateTime dateStart = Convert.ToDateTime(sdpDateStart.Text);
                 DateTime dateEnd = Convert.ToDateTime(sdpDateEnd.Text);
-                DateTime dateLogin = new DateTime(); //登陆日期
-                // The option decides which date the closing checks use: the login operation date,
-                // or the query end date.
-                if (app.CheckUseU8LoginDateOption() == true)
-                {
-                    dateLogin = Convert.ToDateTime(Program.currentCompany.operDate); //使用登陆日期
-                }
-                else
-                {
-                    dateLogin = Convert.ToDateTime(sdpDateEnd.Text); //使用查询截止日期
-                }
-
-
                 if (Program.currentCompany == null)
                 {
                     MessageBoxEx.Show("无效的登陆Token！请重启本程序。");
@@ -179,6 +166,18 @@ namespace DordeRex.BizForm
                 {
                     MessageBoxEx.Show("无法读取账套ID！请重启本程序。");
                     return;
+                }
+
+                DateTime dateLogin = new DateTime(); //登陆日期
+                // The option decides which date the closing checks use: the login operation date,
+                // or the query end date.
+                if (app.CheckUseU8LoginDateOption() == true)
+                {
+                    dateLogin = Convert.ToDateTime(Program.currentCompany.operDate); //使用登陆日期
+                }
+                else
+                {
+                    dateLogin = Convert.ToDateTime(sdpDateEnd.Text); //使用查询截止日期
                 }
 
                 string userName = Program.currentCompany.userName;
@@ -220,6 +219,7 @@ namespace DordeRex.BizForm
                     string[] msg = result.Select(c => "工厂物料编码：" + c.Key + "\t\t名称：" + c.Value[0, 0] + "\t\t规格：" + c.Value[0, 1] + "\r\n").ToArray();
                     frmMsgBox.SetExtendMsgBoxContent(string.Concat(msg));
                     frmMsgBox.ShowDialog();
+                    frmMsgBox.Dispose();
 
                     return;
                 }
@@ -243,6 +243,7 @@ namespace DordeRex.BizForm
                     string[] msg = result.Select(c => "工厂主数据类型：" + c.Value[0, 1] + "\t\t编码：" + c.Key + "\t\t名称：" + c.Value[0, 0] + "\r\n").ToArray();
                     frmMsgBox.SetExtendMsgBoxContent(string.Concat(msg));
                     frmMsgBox.ShowDialog();
+                    frmMsgBox.Dispose();
 
                     return;
                 }
@@ -263,6 +264,7 @@ namespace DordeRex.BizForm
                         string[] msg = result.Select(c => "工厂销售出库单单号：" + c.Key + "\t合同号：" + c.Value + "\r\n").ToArray();
                         frmMsgBox.SetExtendMsgBoxContent(string.Concat(msg));
                         frmMsgBox.ShowDialog();
+                        frmMsgBox.Dispose();
                         return;
                     }
                 }
@@ -306,6 +308,7 @@ namespace DordeRex.BizForm
                         frmMsgBox.SetExtendMsgBoxContent(string.IsNullOrWhiteSpace(rtnMsg) ? "如果无返回消息，请咨询管理员。" : rtnMsg);
                     }
                     frmMsgBox.ShowDialog();
+                    frmMsgBox.Dispose();
                 }
                 else
                 {
@@ -380,6 +383,7 @@ namespace DordeRex.BizForm
                     string[] msg = result.Select(c => "工厂销售出库单单号：" + c.Key + "\t合同号：" + c.Value + "\r\n").ToArray();
                     frmMsgBox.SetExtendMsgBoxContent(string.Concat(msg));
                     frmMsgBox.ShowDialog();
+                    frmMsgBox.Dispose();
                     return;
                 }
 
