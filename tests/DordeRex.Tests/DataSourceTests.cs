@@ -37,6 +37,7 @@ namespace DordeRex.Tests
             Assert.Equal("hq", bBase.DatabaseIP);
             Assert.Equal("pw", bBase.DatabasePwd);
             Assert.Equal("FACTORY", BoDataSourceSetting.ReadConnectionStringFile(false).DatabaseName);
+            Assert.DoesNotContain("secret", File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MidDataSource.json")));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using U8PortalShell;
@@ -46,10 +47,20 @@ namespace DordeRex.Tests
             Assert.Null(saved.UserName);
             Assert.Null(saved.AccName);
             Assert.Null(saved.UUID);
+            JObject savedFile = JObject.Parse(File.ReadAllText(U8ConnectionString.u8ConnStringFilePath));
+            Assert.NotEqual("demo", (string)savedFile["Pwd"]);
+            Assert.DoesNotContain("password", (string)savedFile["ConnString"]);
 
-            string json = (string)typeof(U8PortalShell.Program).GetMethod("U8ConnArgsConstructor", BindingFlags.NonPublic | BindingFlags.Static)
-                .Invoke(null, new object[] { U8Company.U8ConnStr });
-            StartTests.StartDordeRex(Convert.ToBase64String(Encoding.Default.GetBytes(json)));
+            string json = ArgsOf(U8Company.U8ConnStr);
+            Environment.SetEnvironmentVariable(ConstantStrings.LOGIN_ARGS_VARIABLE, Convert.ToBase64String(Encoding.Default.GetBytes(json)));
+            try
+            {
+                StartTests.StartDordeRex();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(ConstantStrings.LOGIN_ARGS_VARIABLE, null);
+            }
             Assert.Equal(U8Company.U8ConnStr.UUID, Program.currentCompany.uuid);
             Assert.Equal("演示用户", Program.currentCompany.userName);
             Assert.Equal("127.0.0.1,14330", Program.currentCompany.dataServer);
@@ -57,7 +68,15 @@ namespace DordeRex.Tests
             Assert.Equal("sa", Program.currentCompany.companyDBPwd);
             Assert.Equal("2026-12-13", Program.currentCompany.operDate);
             JObject portalString = JObject.Parse(File.ReadAllText(U8PortalCustomString.u8PortalCustomStringFilePath));
+            byte[] pwd = ProtectedData.Unprotect(Convert.FromBase64String((string)portalString["companyDBPwd"]), null, DataProtectionScope.CurrentUser);
+            portalString["companyDBPwd"] = Encoding.UTF8.GetString(pwd);
             Assert.True(JToken.DeepEquals(JObject.Parse(json), portalString));
+        }
+
+        static string ArgsOf(U8ConnectionString login)
+        {
+            return (string)typeof(U8PortalShell.Program).GetMethod("U8ConnArgsConstructor", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { login });
         }
 
         [Fact]

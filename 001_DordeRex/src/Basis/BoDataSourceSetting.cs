@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
+using DordeRex.Utils;
 
 namespace DordeRex.Basis
 {
@@ -21,6 +22,7 @@ namespace DordeRex.Basis
         public string DatabaseIP { get; set; }
         public string DatabaseName { get; set; }
         public string DatabaseUser { get; set; }
+        [JsonConverter(typeof(ProtectedStringConverter))]
         public string DatabasePwd { get; set; }
 
         private static string FilePath(bool isBase)

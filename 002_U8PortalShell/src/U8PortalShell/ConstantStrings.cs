@@ -4,6 +4,7 @@ namespace U8PortalShell
     {
         public const string DATA_FORMAT_STRING = "yyyy-MM-dd";
         public const string LOGIN_PORTAL_STRING = "DP";
+        public const string LOGIN_ARGS_VARIABLE = "U8PortalArgs";
 
         public const string APPCFG_USE_BACKGROUND = "UseBackgroud";
         public const string APPCFG_USE_CONNSTRING = "UseConnString";

@@ -38,7 +38,9 @@ namespace U8PortalShell
                         byte[] bytes = Encoding.Default.GetBytes(argsJsonString);
                         string argsBase64 = Convert.ToBase64String(bytes);
                         Process process = new Process();
-                        process.StartInfo = new ProcessStartInfo(realStartupFilePath, argsBase64);
+                        //登陆信息含数据库用户与密码，经环境变量而非命令行(本机其它进程可见)传给启动的程序
+                        process.StartInfo = new ProcessStartInfo(realStartupFilePath) { UseShellExecute = false };
+                        process.StartInfo.EnvironmentVariables[ConstantStrings.LOGIN_ARGS_VARIABLE] = argsBase64;
                         process.Start();
                     }
                 }

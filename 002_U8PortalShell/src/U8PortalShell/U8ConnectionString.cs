@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Newtonsoft.Json;
+using DordeRex.Utils;
 namespace U8PortalShell
 {
     /// <summary>
@@ -50,6 +51,7 @@ namespace U8PortalShell
             }
         }
         private string _Pwd;
+        [JsonConverter(typeof(ProtectedStringConverter))]
         public string Pwd
         {
             get
@@ -168,6 +170,7 @@ namespace U8PortalShell
         /// connection string.
         /// </summary>
         [JsonProperty(PropertyName = "ConnString")]
+        [JsonConverter(typeof(ProtectedStringConverter))]
         public string SQLConnStr
         {
             get

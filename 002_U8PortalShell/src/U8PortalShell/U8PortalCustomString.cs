@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using DordeRex.Utils;
 
 namespace U8PortalShell
 {
@@ -20,13 +21,16 @@ namespace U8PortalShell
             try
             {
                 var u8PortalCustomStringFile = u8PortalCustomStringFilePath;
+                //数据库密码加密后保存，传入的对象不变
+                JObject u8PortalString = (JObject)u8PortalJsonObject.DeepClone();
+                u8PortalString["companyDBPwd"] = ProtectedStringConverter.Protect((string)u8PortalString["companyDBPwd"]);
                 JsonSerializer serializer = new JsonSerializer();
                 serializer.Converters.Add(new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = "yyyy-MM-dd" });
                 serializer.NullValueHandling = NullValueHandling.Include;
                 using (StreamWriter sw = File.CreateText(u8PortalCustomStringFile))
                 using (JsonWriter writer = new JsonTextWriter(sw))
                 {
-                    serializer.Serialize(writer, u8PortalJsonObject);
+                    serializer.Serialize(writer, u8PortalString);
                 }
             }
             catch (Exception ex)
