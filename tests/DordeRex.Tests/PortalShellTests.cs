@@ -80,6 +80,16 @@ namespace DordeRex.Tests
         }
 
         [Fact]
+        public void ArgsReadConnectionStringKeysInAnyCase()
+        {
+            JObject args = JObject.Parse(ArgsOf(new U8ConnectionString { operDate = new DateTime(2026, 12, 13), SQLConnStr = "Data Source=hq; Initial Catalog = UFDATA_001_2026;User ID=sa;PASSWORD=pw" }));
+            Assert.Equal("hq", (string)args["dataServer"]);
+            Assert.Equal("UFDATA_001_2026", (string)args["companyDBName"]);
+            Assert.Equal("sa", (string)args["companyDBUser"]);
+            Assert.Equal("pw", (string)args["companyDBPwd"]);
+        }
+
+        [Fact]
         public void SignInReadsSavedConnString()
         {
             Assert.True(SignInWithSaved("demo"));

@@ -166,7 +166,7 @@ namespace U8PortalShell
             var currVal = p;
             var metas = currVal.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             var currDict = metas.Select(c => {
-                return new KeyValuePair<String, String>(c.Split('=')[0].ToString(), c.Split(new char[] { '=' }, 2)[1].ToString().Trim());
+                return new KeyValuePair<String, String>(c.Split('=')[0].Trim().ToLowerInvariant(), c.Split(new char[] { '=' }, 2)[1].ToString().Trim());
             }).ToList();
             return currDict;
         }
