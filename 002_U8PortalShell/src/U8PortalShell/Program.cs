@@ -102,7 +102,7 @@ namespace U8PortalShell
                 
                 args.Add(new JProperty("dataServer", GetErpDataServer(uc.SQLConnStr)));//dataSource
 
-                args.Add(new JProperty("operDate", uc.operDate.Value.ToString("yyyy-MM-dd")));
+                args.Add(new JProperty("operDate", uc.operDate.Value.ToString(ConstantStrings.DATE_FORMAT_STRING)));
                 args.Add(new JProperty("companyId", uc.AccId));
                 args.Add(new JProperty("companyName", uc.AccName));
                 args.Add(new JProperty("companyDBName", GetCompanyDBName(uc.SQLConnStr)));
@@ -127,27 +127,27 @@ namespace U8PortalShell
             }
         }
 
-        private static string GetErpDataServer(string p)
+        private static string GetErpDataServer(string connString)
         {
-            var cs = ConnectionStrings(p);
+            var cs = ConnectionStrings(connString);
             return cs.Where(c => c.Key.Equals("data source")).FirstOrDefault().Value;
         }
 
-        private static string GetCompanyDBName(string p)
+        private static string GetCompanyDBName(string connString)
         {
-            var cs = ConnectionStrings(p);
+            var cs = ConnectionStrings(connString);
             return cs.Where(c => c.Key.Equals("initial catalog")).FirstOrDefault().Value;
         }
 
-        private static string GetCompanyDBUser(string p)
+        private static string GetCompanyDBUser(string connString)
         {
-            var cs = ConnectionStrings(p);
+            var cs = ConnectionStrings(connString);
             return cs.Where(c => c.Key.Equals("user id")).FirstOrDefault().Value;
         }
 
-        private static string GetCompanyDBPwd(string p)
+        private static string GetCompanyDBPwd(string connString)
         {
-            var cs = ConnectionStrings(p);
+            var cs = ConnectionStrings(connString);
             var pw = cs.Where(c => c.Key.Equals("password")).FirstOrDefault().Value;
             var result = string.Empty;
             if(pw.StartsWith("\"") && pw.EndsWith("\""))
@@ -161,12 +161,11 @@ namespace U8PortalShell
             return result;
         }
 
-        private static List<KeyValuePair<String, String>> ConnectionStrings(string p)
+        private static List<KeyValuePair<String, String>> ConnectionStrings(string connString)
         {
-            var currVal = p;
-            var metas = currVal.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var metas = connString.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             var currDict = metas.Select(c => {
-                return new KeyValuePair<String, String>(c.Split('=')[0].Trim().ToLowerInvariant(), c.Split(new char[] { '=' }, 2)[1].ToString().Trim());
+                return new KeyValuePair<String, String>(c.Split('=')[0].Trim().ToLowerInvariant(), c.Split(new char[] { '=' }, 2)[1].Trim());
             }).ToList();
             return currDict;
         }

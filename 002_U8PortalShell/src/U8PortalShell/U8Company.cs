@@ -17,7 +17,7 @@ namespace U8PortalShell
         
         public static bool ConnectU8Company()
         {
-            if (Convert.ToBoolean(ConfigurationManager.AppSettings["UseBackground"]))
+            if (Convert.ToBoolean(ConfigurationManager.AppSettings[ConstantStrings.APPCFG_USE_BACKGROUND]))
             {
                 return ConnectU8ByBackground();
             }
@@ -31,7 +31,7 @@ namespace U8PortalShell
         {
             try
             {
-                if(!Convert.ToBoolean(ConfigurationManager.AppSettings["UseConnString"]))
+                if(!Convert.ToBoolean(ConfigurationManager.AppSettings[ConstantStrings.APPCFG_USE_CONNSTRING]))
                 {
                     throw new Exception("后台登陆必须使用连接字符串！");
                 }
@@ -43,7 +43,7 @@ namespace U8PortalShell
                 var userId = _u8ConnStr.UserId;
                 var userPwd = _u8ConnStr.Pwd;
 
-                var operDate = _u8ConnStr.operDate.Value.ToString("yyyy-MM-dd");
+                var operDate = _u8ConnStr.operDate.Value.ToString(ConstantStrings.DATE_FORMAT_STRING);
 
                 var appSvr = _u8ConnStr.appServer;
                 var workStationSerial = _u8ConnStr.WorkStationSerial;//工作站编码
@@ -64,11 +64,11 @@ namespace U8PortalShell
             try
             {
                 clsLogin frmLogin = new clsLogin();
-                if (Convert.ToBoolean(ConfigurationManager.AppSettings["UseConnString"]))
+                if (Convert.ToBoolean(ConfigurationManager.AppSettings[ConstantStrings.APPCFG_USE_CONNSTRING]))
                 {
                     U8ConnectionString u8Conn = ReadConnString();
                     frmLogin.login(u8Conn.pSubId, u8Conn.UserId, u8Conn.Pwd, u8Conn.appServer
-                        , u8Conn.operDate.Value.ToString("yyyy-MM-dd"), u8Conn.dataSource, u8Conn.WorkStationSerial, true);
+                        , u8Conn.operDate.Value.ToString(ConstantStrings.DATE_FORMAT_STRING), u8Conn.dataSource, u8Conn.WorkStationSerial, true);
                 }
                 else
                 {
@@ -137,7 +137,7 @@ namespace U8PortalShell
             {
                 var u8ConnFile = U8ConnectionString.u8ConnStringFilePath;
                 JsonSerializer serializer = new JsonSerializer();
-                serializer.Converters.Add(new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = "yyyy-MM-dd" });
+                serializer.Converters.Add(new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = ConstantStrings.DATE_FORMAT_STRING });
                 serializer.NullValueHandling = NullValueHandling.Include;
                 using (StreamWriter sw = File.CreateText(u8ConnFile))
                 using (JsonWriter writer = new JsonTextWriter(sw))
@@ -168,7 +168,7 @@ namespace U8PortalShell
                 _u8ConnStr.UserId = loginInfo.UserId;//账套用户编码
                 _u8ConnStr.UserName = loginInfo.UserName;
                 _u8ConnStr.Pwd = loginInfo.Password;
-                _u8ConnStr.operDate = Convert.ToDateTime(loginInfo.operDate, new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" });//登陆日期
+                _u8ConnStr.operDate = Convert.ToDateTime(loginInfo.operDate, new DateTimeFormatInfo { ShortDatePattern = ConstantStrings.DATE_FORMAT_STRING });//登陆日期
 
                 _u8ConnStr.WorkStationSerial = loginInfo.WorkStationSerial;
                 _u8ConnStr.SQLConnStr = loginInfo.ConnString;

@@ -25,7 +25,7 @@ namespace U8PortalShell
                 JObject u8PortalString = (JObject)u8PortalJsonObject.DeepClone();
                 u8PortalString["companyDBPwd"] = ProtectedStringConverter.Protect((string)u8PortalString["companyDBPwd"]);
                 JsonSerializer serializer = new JsonSerializer();
-                serializer.Converters.Add(new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = "yyyy-MM-dd" });
+                serializer.Converters.Add(new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = ConstantStrings.DATE_FORMAT_STRING });
                 serializer.NullValueHandling = NullValueHandling.Include;
                 using (StreamWriter sw = File.CreateText(u8PortalCustomStringFile))
                 using (JsonWriter writer = new JsonTextWriter(sw))
