@@ -93,22 +93,20 @@ namespace DordeRex.App
             string cmd = @"EXEC [U_PROC_CHECK_PROJECT_ITEM_REFERENCE] '{0}', '{1}', @AccId ";
             SqlHelper template = new SqlHelper(connectBOString,120);
             return template.GetDataTable(string.Format(cmd, start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd")),
-                new SqlParameter[] { new SqlParameter("@AccId", (object)(Acc_Id ?? string.Empty)) });
+                new SqlParameter[] { new SqlParameter("@AccId", Acc_Id ?? string.Empty) });
 
         }
         public DataTable CreateU8PurchaseOrder(DateTime start, DateTime end, DateTime bizDate, string userName, string uuid, string Acc_Id)
         {
-            string cmd = "";
-
-            cmd = @"EXEC [U_PROC_CREATE_U8_PURCHASE_IN_BY_DATE_" + (Acc_Id ?? string.Empty).Replace("]", "]]") + "] '{0}', '{1}', '{2}' , @Uuid, @UserName ";
+            string cmd = @"EXEC [U_PROC_CREATE_U8_PURCHASE_IN_BY_DATE_" + (Acc_Id ?? string.Empty).Replace("]", "]]") + "] '{0}', '{1}', '{2}' , @Uuid, @UserName ";
 
             SqlHelper template = new SqlHelper(connectBOString,120);
             return template.GetDataTable(string.Format(cmd
                 , start.ToString("yyyy-MM-dd"), end.ToString("yyyy-MM-dd")
                 , bizDate.ToString("yyyy-MM-dd")),
                 new SqlParameter[] {
-                    new SqlParameter("@Uuid", (object)(uuid ?? string.Empty)),
-                    new SqlParameter("@UserName", (object)(userName ?? string.Empty)) });
+                    new SqlParameter("@Uuid", uuid ?? string.Empty),
+                    new SqlParameter("@UserName", userName ?? string.Empty) });
         }
         public bool CheckUseMoneyEndOption()
         {

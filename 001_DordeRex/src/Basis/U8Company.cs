@@ -301,7 +301,7 @@ namespace DordeRex.Basis
             // and each later item starts with a full-width comma. The database user and password
             // are never included.
             StringBuilder sb = new StringBuilder();
-            sb.Append(string.Format("【登陆信息】"));
+            sb.Append("【登陆信息】");
             sb.Append(string.Format("应用服务器：{0}", appServer));
             sb.Append(string.Format("，数据服务器：{0}", dataServer));
             // A null or whitespace year shows as 0000 and month as 00, so the period always keeps

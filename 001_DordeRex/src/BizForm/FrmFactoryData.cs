@@ -114,10 +114,9 @@ namespace DordeRex.BizForm
             else
             {
                 // With no table, every label shows 0. This is the state shown on form load.
-                int total = 0;
-                tslblResultCount.Text = string.Format(tlsResult, total);
-                tslblTotal.Text = string.Format(tlsTotal, total);
-                tslblInventoryQtyCount.Text = string.Format(tlsInventoryQty, total);
+                tslblResultCount.Text = string.Format(tlsResult, 0);
+                tslblTotal.Text = string.Format(tlsTotal, 0);
+                tslblInventoryQtyCount.Text = string.Format(tlsInventoryQty, 0);
 
                 tslblInventoryCount.Text = string.Format(tlsKinds, 0);
             }
@@ -171,7 +170,7 @@ namespace DordeRex.BizForm
                 DateTime dateLogin = new DateTime(); //登陆日期
                 // The option decides which date the closing checks use: the login operation date,
                 // or the query end date.
-                if (app.CheckUseU8LoginDateOption() == true)
+                if (app.CheckUseU8LoginDateOption())
                 {
                     dateLogin = Convert.ToDateTime(Program.currentCompany.operDate); //使用登陆日期
                 }
