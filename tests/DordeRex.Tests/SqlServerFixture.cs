@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using DordeRex.Basis;
+using DordeRex.Utils;
 using Xunit;
 
 namespace DordeRex.Tests
@@ -49,13 +49,7 @@ namespace DordeRex.Tests
 
         public DataTable Query(string catalog, string sql)
         {
-            using (var connection = new SqlConnection(string.Format("Data Source=127.0.0.1,{0};Initial Catalog={1};User ID=sa;Password=sa", port, catalog)))
-            using (var adapter = new SqlDataAdapter(sql, connection))
-            {
-                var table = new DataTable();
-                adapter.Fill(table);
-                return table;
-            }
+            return new SqlHelper(string.Format("Data Source=127.0.0.1,{0};Initial Catalog={1};User ID=sa;Password=sa", port, catalog), 120).GetDataTable(sql);
         }
 
         public void Dispose()
